@@ -15,13 +15,11 @@ using UnityEngine;
 
 public static class Host
 {
-    public const string PackManagerGUID = "zorro.inscryption.infiniscryption.packmanager";
-
     public static void Load(string[] args)
     {
         Chainloader.PluginInfos[InscryptionAPIPlugin.ModGUID] = new PluginInfo();
         if (!args.Contains("--no-packmanager"))
-            Chainloader.PluginInfos[PackManagerGUID] = new PluginInfo();
+            Chainloader.PluginInfos["zorro.inscryption.infiniscryption.packmanager"] = new PluginInfo();
         Plugin plugin = new GameObject().AddComponent<Plugin>();
         plugin.SendMessage("Awake");
         plugin.SendMessage("Start");
@@ -43,13 +41,7 @@ public static class Host
             Console.WriteLine($"Pack: {pack.Title}");
     }
 
-    private static string SigilName(Ability ability)
-    {
-        return AbilityManager.AllAbilities.Find(full => full.Info.ability == ability)?.Info.rulebookName ?? ability.ToString();
-    }
+    private static string SigilName(Ability ability) => AbilityManager.AllAbilities.Find(full => full.Info.ability == ability)?.Info.rulebookName ?? $"{ability}";
 
-    private static string TribeName(Tribe tribe)
-    {
-        return TribeManager.NewTribes.Find(info => info.tribe == tribe)?.name ?? tribe.ToString();
-    }
+    private static string TribeName(Tribe tribe) => TribeManager.NewTribes.Find(info => info.tribe == tribe)?.name ?? $"{tribe}";
 }

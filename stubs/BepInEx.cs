@@ -17,7 +17,6 @@ namespace BepInEx
         }
     }
 
-    [AttributeUsage(AttributeTargets.Class)]
     public class BepInPlugin : Attribute
     {
         public string Name { get; }
@@ -28,13 +27,11 @@ namespace BepInEx
         }
     }
 
-    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
     public class BepInDependency : Attribute
     {
         public enum DependencyFlags
         {
-            HardDependency = 1,
-            SoftDependency = 2
+            HardDependency = 1, SoftDependency = 2
         }
 
         public BepInDependency(string DependencyGUID, DependencyFlags Flags)
@@ -56,7 +53,7 @@ namespace BepInEx.Bootstrap
 {
     public static class Chainloader
     {
-        public static Dictionary<string, PluginInfo> PluginInfos { get; } = new Dictionary<string, PluginInfo>();
+        public static Dictionary<string, PluginInfo> PluginInfos = new();
     }
 }
 

@@ -12,56 +12,34 @@ namespace DiskCardGame
 {
     public enum Ability
     {
-        None,
-        Submerge,
-        Strafe,
-        MadeOfStone,
-        SplitStrike,
-        Flying,
-        Sentry,
-        Sharp,
-        Reach,
-        IceCube,
-        PreventAttack,
-        Morsel,
-        NUM_ABILITIES
+        None, Submerge, Strafe, MadeOfStone, SplitStrike, Flying, Sentry, Sharp, Reach, IceCube, PreventAttack, Morsel, NUM_ABILITIES
     }
 
     public enum Tribe
     {
-        None,
-        Canine,
-        Reptile,
-        Insect,
-        NUM_TRIBES
+        None, Canine, Reptile, Insect, NUM_TRIBES
     }
 
     public enum Trait
     {
-        Uncuttable,
-        Terrain
+        Uncuttable, Terrain
     }
 
     public enum CardMetaCategory
     {
-        ChoiceNode,
-        TraderOffer,
-        Rare
+        ChoiceNode, TraderOffer, Rare
     }
 
     public enum AbilityMetaCategory
     {
-        Part1Rulebook,
-        Part1Modular
+        Part1Rulebook, Part1Modular
     }
 
     public class CardAppearanceBehaviour
     {
         public enum Appearance
         {
-            RareCardBackground,
-            GoldEmission,
-            TerrainBackground
+            RareCardBackground, GoldEmission, TerrainBackground
         }
     }
 
@@ -74,15 +52,15 @@ namespace DiskCardGame
         public int cost;
         public int bonesCost;
         public int energyCost;
-        public Sprite portraitTex;
-        public Sprite emissivePortrait;
-        public Sprite pixelPortrait;
+        public Texture2D portraitTex;
+        public Texture2D emissivePortrait;
+        public Texture2D pixelPortrait;
         public IceCubeParams iceCubeParams;
-        public List<Ability> abilities = new List<Ability>();
-        public List<Tribe> tribes = new List<Tribe>();
-        public List<Trait> traits = new List<Trait>();
-        public List<CardMetaCategory> metaCategories = new List<CardMetaCategory>();
-        public List<CardAppearanceBehaviour.Appearance> appearanceBehaviour = new List<CardAppearanceBehaviour.Appearance>();
+        public List<Ability> abilities = new();
+        public List<Tribe> tribes = new();
+        public List<Trait> traits = new();
+        public List<CardMetaCategory> metaCategories = new();
+        public List<CardAppearanceBehaviour.Appearance> appearanceBehaviour = new();
 
         public int Attack => baseAttack;
         public int Health => baseHealth;
@@ -101,7 +79,7 @@ namespace DiskCardGame
         public int powerLevel;
         public bool activated;
         public Texture2D pixelIcon;
-        public List<AbilityMetaCategory> metaCategories = new List<AbilityMetaCategory>();
+        public List<AbilityMetaCategory> metaCategories = new();
     }
 
     public class StarterDeckInfo : ScriptableObject
@@ -115,8 +93,8 @@ namespace DiskCardGame
     {
         public int attackAdjustment;
         public int healthAdjustment;
-        public List<Ability> abilities = new List<Ability>();
-        public List<Ability> negateAbilities = new List<Ability>();
+        public List<Ability> abilities = new();
+        public List<Ability> negateAbilities = new();
     }
 
     public class EncounterBlueprintData : ScriptableObject
@@ -126,21 +104,21 @@ namespace DiskCardGame
             public CardInfo card;
         }
 
-        public List<Tribe> dominantTribes = new List<Tribe>();
-        public List<List<CardBlueprint>> turns = new List<List<CardBlueprint>>();
+        public List<Tribe> dominantTribes = new();
+        public List<List<CardBlueprint>> turns = new();
     }
 
     public class RegionData : ScriptableObject
     {
-        public List<EncounterBlueprintData> encounters = new List<EncounterBlueprintData>();
-        public List<CardInfo> terrainCards = new List<CardInfo>();
-        public List<CardInfo> likelyCards = new List<CardInfo>();
-        public List<Tribe> dominantTribes = new List<Tribe>();
+        public List<EncounterBlueprintData> encounters = new();
+        public List<CardInfo> terrainCards = new();
+        public List<CardInfo> likelyCards = new();
+        public List<Tribe> dominantTribes = new();
     }
 
     public static class CardLoader
     {
-        public static List<CardInfo> AllData { get; } = new List<CardInfo>();
+        public static List<CardInfo> AllData = new();
 
         public static CardInfo GetCardByName(string name)
         {
@@ -156,9 +134,9 @@ namespace DiskCardGame
 
     public class CardSlot
     {
-        public PlayableCard Card { get; internal set; }
-        public int Index { get; init; }
-        public bool IsPlayerSlot { get; init; }
+        public PlayableCard Card;
+        public int Index;
+        public bool IsPlayerSlot;
         public CardSlot opposingSlot;
     }
 
@@ -242,8 +220,9 @@ namespace DiskCardGame
     {
         public static PlayableCard SpawnPlayableCard(CardInfo info)
         {
-            PlayableCard card = new GameObject { name = info.name }.AddComponent<PlayableCard>();
-            card.SetInfo(info);
+            PlayableCard card = new GameObject().AddComponent<PlayableCard>();
+            card.Info = info;
+            card.AddBehaviours(info.abilities);
             return card;
         }
 
@@ -256,12 +235,12 @@ namespace DiskCardGame
 
     public class PlayerHand : Singleton<PlayerHand>
     {
-        public List<PlayableCard> CardsInHand { get; } = new List<PlayableCard>();
+        public List<PlayableCard> CardsInHand = new();
     }
 
     public class ResourcesManager : Singleton<ResourcesManager>
     {
-        public int PlayerEnergy { get; set; }
+        public int PlayerEnergy;
 
         public IEnumerator SpendEnergy(int amount)
         {
@@ -303,21 +282,15 @@ namespace DiskCardGame
 
     public class PlayableCard : MonoBehaviour
     {
-        public CardInfo Info { get; private set; }
-        public CardSlot Slot { get; internal set; }
-        public bool OpponentCard { get; internal set; }
-        public bool Dead { get; private set; }
-        public PlayableCardStatus Status { get; } = new PlayableCardStatus();
-        public List<CardModificationInfo> TemporaryMods { get; } = new List<CardModificationInfo>();
+        public CardInfo Info;
+        public CardSlot Slot;
+        public bool OpponentCard;
+        public bool Dead;
+        public PlayableCardStatus Status = new();
+        public List<CardModificationInfo> TemporaryMods = new();
 
         public int Attack => Info.Attack + TemporaryMods.Sum(mod => mod.attackAdjustment);
         public int Health => Info.Health + TemporaryMods.Sum(mod => mod.healthAdjustment) - Status.damageTaken;
-
-        public void SetInfo(CardInfo info)
-        {
-            Info = info;
-            AddBehaviours(info.abilities);
-        }
 
         public bool HasAbility(Ability ability)
         {
@@ -336,7 +309,7 @@ namespace DiskCardGame
             TemporaryMods.Remove(mod);
         }
 
-        private void AddBehaviours(IEnumerable<Ability> abilities)
+        internal void AddBehaviours(IEnumerable<Ability> abilities)
         {
             foreach (Type behaviour in abilities.Select(AbilityManager.GetBehaviour))
             {

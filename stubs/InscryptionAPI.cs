@@ -22,7 +22,7 @@ namespace InscryptionAPI.Card
     public static class CardManager
     {
         // Cards named in an ice cube before they are added, with the card that holds them.
-        internal static readonly Dictionary<string, CardInfo> PendingIceCubes = new Dictionary<string, CardInfo>();
+        internal static readonly Dictionary<string, CardInfo> PendingIceCubes = new();
 
         public static CardInfo New(string modPrefix, string name, string displayName, int attack, int health, string description = null)
         {
@@ -62,19 +62,19 @@ namespace InscryptionAPI.Card
 
         public static CardInfo SetPortrait(this CardInfo info, string pathToArt)
         {
-            info.portraitTex = TextureHelper.GetImageAsSprite(pathToArt, TextureHelper.SpriteType.CardPortrait);
+            info.portraitTex = TextureHelper.GetImageAsTexture(pathToArt);
             return info;
         }
 
         public static CardInfo SetEmissivePortrait(this CardInfo info, string pathToArt)
         {
-            info.emissivePortrait = TextureHelper.GetImageAsSprite(pathToArt, TextureHelper.SpriteType.CardPortrait);
+            info.emissivePortrait = TextureHelper.GetImageAsTexture(pathToArt);
             return info;
         }
 
         public static CardInfo SetPixelPortrait(this CardInfo info, string pathToArt)
         {
-            info.pixelPortrait = TextureHelper.GetImageAsSprite(pathToArt, TextureHelper.SpriteType.PixelPortrait);
+            info.pixelPortrait = TextureHelper.GetImageAsTexture(pathToArt);
             return info;
         }
 
@@ -103,9 +103,9 @@ namespace InscryptionAPI.Card
     {
         public record FullAbility(AbilityInfo Info, Type AbilityBehavior, Texture2D Texture);
 
-        public static List<FullAbility> AllAbilities { get; } = new List<FullAbility>();
+        public static List<FullAbility> AllAbilities = new();
 
-        private static readonly Dictionary<(string, string), Ability> Ids = new Dictionary<(string, string), Ability>();
+        private static readonly Dictionary<(string, string), Ability> Ids = new();
 
         public static AbilityInfo New(string guid, string rulebookName, string rulebookDescription, Type behavior, string pathToArt)
         {
@@ -144,7 +144,7 @@ namespace InscryptionAPI.Card
     {
         public record TribeInfo(Tribe tribe, string name, Texture2D icon);
 
-        public static List<TribeInfo> NewTribes { get; } = new List<TribeInfo>();
+        public static List<TribeInfo> NewTribes = new();
 
         public static Tribe Add(string guid, string name, Texture2D tribeIcon)
         {
@@ -161,7 +161,7 @@ namespace InscryptionAPI.Ascension
     {
         public record FullStarterDeck(StarterDeckInfo Info, int UnlockLevel);
 
-        public static List<FullStarterDeck> NewDecks { get; } = new List<FullStarterDeck>();
+        public static List<FullStarterDeck> NewDecks = new();
 
         public static void Add(string pluginGuid, StarterDeckInfo info, int unlockLevel)
         {
@@ -176,8 +176,6 @@ namespace InscryptionAPI.Helpers
     {
         public enum SpriteType
         {
-            CardPortrait,
-            PixelPortrait,
             StarterDeckIcon
         }
 
@@ -232,7 +230,7 @@ namespace InscryptionAPI.Encounters
 {
     public static class EncounterManager
     {
-        public static List<EncounterBlueprintData> NewEncounters { get; } = new List<EncounterBlueprintData>();
+        public static List<EncounterBlueprintData> NewEncounters = new();
 
         public static EncounterBlueprintData New(string name)
         {
@@ -248,7 +246,7 @@ namespace InscryptionAPI.Regions
 {
     public static class RegionManager
     {
-        public static List<(RegionData Region, int Tier)> NewRegions { get; } = new List<(RegionData, int)>();
+        public static List<(RegionData Region, int Tier)> NewRegions = new();
 
         public static RegionData New(string name, int tier)
         {

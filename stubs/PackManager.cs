@@ -14,7 +14,7 @@ namespace Infiniscryption.PackManagement
         public string Title { get; set; }
         public string Description { get; set; }
         public Texture2D Texture { get; private set; }
-        public List<PackMetacategory> ValidFor { get; } = new List<PackMetacategory>();
+        public List<PackMetacategory> ValidFor = new();
 
         public void SetTexture(Texture2D texture)
         {
@@ -24,7 +24,7 @@ namespace Infiniscryption.PackManagement
 
     public static class PackManager
     {
-        public static Dictionary<string, PackInfo> Packs { get; } = new Dictionary<string, PackInfo>();
+        public static Dictionary<string, PackInfo> Packs = new();
 
         public static PackInfo GetPackInfo(string modPrefix)
         {

@@ -23,7 +23,7 @@ namespace UnityEngine
 
     public class GameObject : Object
     {
-        private readonly List<Component> components = new List<Component>();
+        private readonly List<Component> components = new();
 
         public T AddComponent<T>() where T : Component, new()
         {

@@ -337,7 +337,7 @@ namespace DiskCardGame
         {
             foreach (IModifyDamageTaken modifier in GetComponents<IModifyDamageTaken>())
             {
-                if (Reaches(modifier) && modifier.RespondsToModifyDamageTaken(this, damage, attacker))
+                if (Reaches(modifier))
                     damage = modifier.OnModifyDamageTaken(this, damage, attacker);
             }
             if (damage <= 0)
@@ -390,17 +390,6 @@ namespace DiskCardGame
         public abstract Ability Ability { get; }
 
         public PlayableCard Card => GetComponent<PlayableCard>();
-
-        // The game shows the sigil firing and teaches it to the player here; nothing to show without a renderer.
-        protected IEnumerator PreSuccessfulTriggerSequence()
-        {
-            yield break;
-        }
-
-        protected IEnumerator LearnAbility()
-        {
-            yield break;
-        }
     }
 
     public abstract class ActivatedAbilityBehaviour : AbilityBehaviour

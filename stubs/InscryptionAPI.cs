@@ -221,7 +221,6 @@ namespace InscryptionAPI.Triggers
     // A sigil that changes the damage its card is about to take.
     public interface IModifyDamageTaken
     {
-        bool RespondsToModifyDamageTaken(PlayableCard target, int damage, PlayableCard attacker);
         int OnModifyDamageTaken(PlayableCard target, int damage, PlayableCard attacker);
     }
 }

@@ -12,13 +12,11 @@ namespace MoreStuffsidk
 
         public override IEnumerator OnDie(bool wasSacrifice, PlayableCard killer)
         {
-            yield return PreSuccessfulTriggerSequence();
             foreach (CardSlot slot in Singleton<BoardManager>.Instance.GetAdjacentSlots(Card.Slot))
             {
                 if (slot.Card != null)
                     yield return slot.Card.TakeDamage(1, Card);
             }
-            yield return LearnAbility();
         }
     }
 }

@@ -12,9 +12,8 @@ namespace MoreStuffsidk
 
         public override IEnumerator OnDealDamage(int amount, PlayableCard target)
         {
-            yield return PreSuccessfulTriggerSequence();
             target.AddTemporaryMod(new CardModificationInfo { abilities = { DotAbility.ability } });
-            yield return LearnAbility();
+            yield break;
         }
     }
 }

@@ -21,7 +21,6 @@ namespace MoreStuffsidk
                 .OrderBy(card => Math.Abs(card.Slot.Index - slot.Index)).FirstOrDefault();
             if (slot.Card == null && closest != null)
             {
-                yield return PreSuccessfulTriggerSequence();
                 yield return board.AssignCardToSlot(closest, slot);
             }
             if (slot.Card != null && !slot.Card.HasAbility(CrippledAbility.ability))

@@ -9,8 +9,6 @@ namespace MoreStuffsidk
         public static Ability ability;
         public override Ability Ability => ability;
 
-        public bool RespondsToModifyDamageTaken(PlayableCard target, int damage, PlayableCard attacker) => damage > 0;
-
         // Only one hit in four goes through.
         public int OnModifyDamageTaken(PlayableCard target, int damage, PlayableCard attacker) => Random.value < 0.25f ? damage : 0;
     }

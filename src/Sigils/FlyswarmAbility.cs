@@ -12,9 +12,7 @@ namespace MoreStuffsidk
 
         public override IEnumerator OnTakeDamage(PlayableCard source)
         {
-            yield return PreSuccessfulTriggerSequence();
             yield return Singleton<BoardManager>.Instance.CreateCardInSlot(CardLoader.GetCardByName("Ara_Fly_Swarm"), EmptyAdjacentSlot());
-            yield return LearnAbility();
         }
 
         private CardSlot EmptyAdjacentSlot()

@@ -8,8 +8,6 @@ namespace MoreStuffsidk
         public static Ability ability;
         public override Ability Ability => ability;
 
-        public bool RespondsToModifyDamageTaken(PlayableCard target, int damage, PlayableCard attacker) => damage > 1;
-
-        public int OnModifyDamageTaken(PlayableCard target, int damage, PlayableCard attacker) => 1;
+        public int OnModifyDamageTaken(PlayableCard target, int damage, PlayableCard attacker) => damage > 1 ? 1 : damage;
     }
 }

@@ -18,14 +18,12 @@ namespace MoreStuffsidk
         {
             if (++upkeeps % 2 != 0)
                 yield break;
-            yield return PreSuccessfulTriggerSequence();
             CardSlot opposing = Card.Slot.opposingSlot;
             foreach (CardSlot slot in Singleton<BoardManager>.Instance.GetAdjacentSlots(opposing).Prepend(opposing))
             {
                 if (slot.Card != null)
                     yield return slot.Card.TakeDamage(1, Card);
             }
-            yield return LearnAbility();
         }
     }
 }

@@ -12,9 +12,7 @@ namespace MoreStuffsidk
 
         public override IEnumerator OnResolveOnBoard()
         {
-            yield return PreSuccessfulTriggerSequence();
             yield return Singleton<CardSpawner>.Instance.SpawnCardToHand(CardLoader.GetCardByName("Ara_SummonedBones"));
-            yield return LearnAbility();
         }
     }
 }

@@ -16,9 +16,7 @@ namespace MoreStuffsidk
         {
             if (++upkeeps % 2 != 0)
                 yield break;
-            yield return PreSuccessfulTriggerSequence();
             yield return Singleton<CardSpawner>.Instance.SpawnCardToHand(CardLoader.GetCardByName("Ara_Wraith"));
-            yield return LearnAbility();
         }
     }
 }

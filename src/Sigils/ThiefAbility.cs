@@ -14,7 +14,6 @@ namespace MoreStuffsidk
 
         public override IEnumerator OnDealDamage(int amount, PlayableCard target)
         {
-            yield return PreSuccessfulTriggerSequence();
             Steal(Card, target);
             yield return Card.ExitBoard(0.3f, Vector3.zero);
         }

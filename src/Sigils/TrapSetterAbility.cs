@@ -14,14 +14,12 @@ namespace MoreStuffsidk
 
         public override IEnumerator OnResolveOnBoard()
         {
-            yield return PreSuccessfulTriggerSequence();
             BoardManager board = Singleton<BoardManager>.Instance;
             foreach (CardSlot slot in board.GetAdjacentSlots(Card.Slot))
             {
                 if (slot.Card == null)
                     yield return board.CreateCardInSlot(CardLoader.GetCardByName("Ara_PoisonDartTrap"), slot);
             }
-            yield return LearnAbility();
         }
 
         public override bool RespondsToUpkeep(bool playerUpkeep) => playerUpkeep != Card.OpponentCard;

@@ -12,9 +12,8 @@ namespace MoreStuffsidk
 
         public override IEnumerator OnDealDamage(int amount, PlayableCard target)
         {
-            yield return PreSuccessfulTriggerSequence();
             Card.AddTemporaryMod(new CardModificationInfo { healthAdjustment = 1 });
-            yield return LearnAbility();
+            yield break;
         }
     }
 }

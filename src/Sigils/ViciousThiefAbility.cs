@@ -12,9 +12,9 @@ namespace MoreStuffsidk
 
         public override IEnumerator OnDealDamage(int amount, PlayableCard target)
         {
-            yield return PreSuccessfulTriggerSequence();
             ThiefAbility.Steal(Card, target);
             target.AddTemporaryMod(new CardModificationInfo { abilities = { CrippledAbility.ability } });
+            yield break;
         }
     }
 }

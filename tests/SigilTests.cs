@@ -68,12 +68,13 @@ public class SigilTests : Game
     [Fact]
     public void FlySwarmSplitsOnlyIntoAnEmptySlotBesideIt()
     {
-        Play("Fly_Swarm", Player(0));
-        Play("Marsupial_Rat", Opponent(0));
-        Attack(Opponent(0), Player(0));
-        Assert.Equal("Ara_Fly_Swarm", Player(1).Card.Info.name);
-        Attack(Opponent(0), Player(0));
-        Assert.Null(Player(2).Card);
+        Play("Fly_Swarm", Player(1));
+        Play("Marsupial_Rat", Opponent(1));
+        Attack(Opponent(1), Player(1));
+        PlayableCard spawned = Player(0).Card, guard = Play("Guard", Player(2));
+        Assert.Equal("Ara_Fly_Swarm", spawned.Info.name);
+        Attack(Opponent(1), Player(1));
+        Assert.Equal((spawned, guard), (Player(0).Card, Player(2).Card));
     }
 
     [Fact]

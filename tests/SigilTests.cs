@@ -168,6 +168,8 @@ public class SigilTests : Game
         PlayableCard bandit = Play("CrazyBandit", Player(0)), guard = Play("Guard", Opponent(0));
         Attack(Player(0), Opponent(0));
         Assert.Equal((false, true, bandit, true), (guard.HasAbility(ChainPullAbility.ability), bandit.HasAbility(ChainPullAbility.ability), Player(0).Card, guard.HasAbility(CrippledAbility.ability)));
+        Attack(Opponent(0), Player(1));
+        Assert.Same(bandit, Player(0).Card);
     }
 
     [Fact]

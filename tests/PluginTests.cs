@@ -31,11 +31,11 @@ public class PluginTests : Game
     public void ThirtyTwoCardsAreAddedWithTheirStatsSigilsAndArt()
     {
         Assert.Equal(32, CardLoader.AllData.Count(card => card.name.StartsWith("Ara_")));
-        CardInfo goo = CardLoader.GetCardByName("Ara_The_Goo_Boss");
+        CardInfo goo = CardLoader.GetCardByName("Ara_The_Goo_Boss"), dm201 = CardLoader.GetCardByName("Ara_DM201");
         Assert.Equal(("The Goo", 1, 10, 2, 5, "Goo.png", "pixel_goo.png"), (goo.displayedName, goo.Attack, goo.Health, goo.cost, goo.bonesCost, goo.portraitTex.name, goo.pixelPortrait.name));
         Assert.Equal(new[] { ShockwaveAbilityBossVer.ability, CausticAbility.ability, Ability.MadeOfStone, Ability.SplitStrike }, goo.abilities);
         Assert.Equal((Trait.Uncuttable, Plugin.Sewer_Tribe, 2), (goo.traits.Single(), goo.tribes.Single(), goo.appearanceBehaviour.Count));
-        Assert.Equal((1, 0, 5), (CardLoader.GetCardByName("Ara_DM201").cost, CardLoader.GetCardByName("Ara_DM201").bonesCost, CardLoader.GetCardByName("Ara_DM201").energyCost));
+        Assert.Equal((1, 0, 5), (dm201.cost, dm201.bonesCost, dm201.energyCost));
         Assert.Equal("Ara_AngeredBrute", CardLoader.GetCardByName("Ara_GnollBrute").iceCubeParams.creatureWithin.name);
         Assert.Equal("Ara_Dew", CardLoader.GetCardByName("Ara_Sewers_Grass").iceCubeParams.creatureWithin.name);
     }

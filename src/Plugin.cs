@@ -451,165 +451,165 @@ namespace MoreStuffsidk
         //Abilities
         private void AddBonesplosion()
         {
-            AbilityInfo bonesplosion = AbilityManager.New("lordarel.inscryption.Shatteredscryption.bonesplosionability",
+            AbilityInfo info = AbilityManager.New("lordarel.inscryption.Shatteredscryption.bonesplosionability",
                 "Bonesplosion",
                 "[creature] will explode on death, dealing 1 Damage to all adjacent Cards.",
                 typeof(BonesplosionAbility), "bonesplosion.png").SetDefaultPart1Ability().SetPixelAbilityIcon(TextureHelper.GetImageAsTexture("bonesplosion_pixel.png"));
-            BonesplosionAbility.ability = bonesplosion.ability;
-            bonesplosion.powerLevel = 0;
+            BonesplosionAbility.ability = info.ability;
+            info.powerLevel = 0;
         }
         private void AddCaustic()
         {
-            AbilityInfo bonesplosion = AbilityManager.New("lordarel.inscryption.Shatteredscryption.causticability",
+            AbilityInfo info = AbilityManager.New("lordarel.inscryption.Shatteredscryption.causticability",
                 "Caustic",
                 "Any attack [creature] performs will apply a Damage over time effect to the Card hit.",
                 typeof(CausticAbility), "ability_caustic.png").SetDefaultPart1Ability().SetPixelAbilityIcon(TextureHelper.GetImageAsTexture("pixel_caustic.png"));
-            CausticAbility.ability = bonesplosion.ability;
-            bonesplosion.powerLevel = 4;
+            CausticAbility.ability = info.ability;
+            info.powerLevel = 4;
         }
         private void Addchainpull()
         {
-            AbilityInfo bonesplosion = AbilityManager.New("lordarel.inscryption.Shatteredscryption.chainpullability",
+            AbilityInfo info = AbilityManager.New("lordarel.inscryption.Shatteredscryption.chainpullability",
                 "Chain Pull",
                 "[creature] will pull the closest oppenent Card in front of itself and cripple that card upon attacking.",
                 typeof(ChainPullAbility), "ability_chain_pull.png").SetDefaultPart1Ability().SetPixelAbilityIcon(TextureHelper.GetImageAsTexture("Chain_Pull_Pixel.png"));
-            ChainPullAbility.ability = bonesplosion.ability;
-            bonesplosion.powerLevel = 2;
+            ChainPullAbility.ability = info.ability;
+            info.powerLevel = 2;
         }
         private void AddCrippled()
         {
-            AbilityInfo bonesplosion = AbilityManager.New("lordarel.inscryption.Shatteredscryption.crippledability",
+            AbilityInfo info = AbilityManager.New("lordarel.inscryption.Shatteredscryption.crippledability",
                 "Crippled",
                 "[creature] will only attack every second turn after it is played. If buffed, it will not skip turns, but is significantly weaker on the turn it would normally skip.",
                 typeof(CrippledAbility), "ability_crippled.png").SetDefaultPart1Ability();
-            CrippledAbility.ability = bonesplosion.ability;
-            bonesplosion.powerLevel = -3;
+            CrippledAbility.ability = info.ability;
+            info.powerLevel = -3;
         }
         private void AddDOT()
         {
-            AbilityInfo bonesplosion = AbilityManager.New("lordarel.inscryption.Shatteredscryption.gooeyability",
+            AbilityInfo info = AbilityManager.New("lordarel.inscryption.Shatteredscryption.gooeyability",
                 "Damage over time",
                 "[creature] will take 1 Damage per turn until [creature] perishes.",
                 typeof(DotAbility), "ability_dot.png").SetDefaultPart1Ability();
-            DotAbility.ability = bonesplosion.ability;
-            bonesplosion.powerLevel = -2;
+            DotAbility.ability = info.ability;
+            info.powerLevel = -2;
         }
         private void AddEvasion()
         {
-            AbilityInfo bonesplosion = AbilityManager.New("lordarel.inscryption.Shatteredscryption.evasionability",
+            AbilityInfo info = AbilityManager.New("lordarel.inscryption.Shatteredscryption.evasionability",
                 "Evasion",
                 "[creature] will only take Damage 25 percent of the time.",
                 typeof(EvasionAbility), "ability_evasion.png").SetDefaultPart1Ability().SetPixelAbilityIcon(TextureHelper.GetImageAsTexture("pixel_evasion.png"));
-            EvasionAbility.ability = bonesplosion.ability;
-            bonesplosion.powerLevel = 5;
+            EvasionAbility.ability = info.ability;
+            info.powerLevel = 5;
         }
         private void AddExhaust()
         {
-            AbilityInfo bonesplosion = AbilityManager.New("lordarel.inscryption.Shatteredscryption.exhaustability",
+            AbilityInfo info = AbilityManager.New("lordarel.inscryption.Shatteredscryption.exhaustability",
                 "Exhaust",
                 "Activate:Pay 3 Energy for [creature] to attack a card of your choosing, this only works if this Card is unopposed.",
                 typeof(ExhaustAbility), "ActivatedExhaust.png").SetDefaultPart1Ability();
-            ExhaustAbility.ability = bonesplosion.ability;
-            bonesplosion.powerLevel = 2;
-            bonesplosion.activated = true;
+            ExhaustAbility.ability = info.ability;
+            info.powerLevel = 2;
+            info.activated = true;
         }
         private void AddFlySwarmAbility()
         {
-            AbilityInfo bonesplosion = AbilityManager.New("lordarel.inscryption.Shatteredscryption.flyswarmability",
+            AbilityInfo info = AbilityManager.New("lordarel.inscryption.Shatteredscryption.flyswarmability",
                 "Fly Swarm",
                 "Upon being attacked, [creature]  will create a Fly Swarm on an open adjacent Slot.",
                 typeof(FlyswarmAbility), "ability_flyswarm.png").SetDefaultPart1Ability().SetPixelAbilityIcon(TextureHelper.GetImageAsTexture("pixel_flyswarm.png"));
-            FlyswarmAbility.ability = bonesplosion.ability;
-            bonesplosion.powerLevel = 5;
+            FlyswarmAbility.ability = info.ability;
+            info.powerLevel = 5;
         }
         private void AddGooey()
         {
-            AbilityInfo bonesplosion = AbilityManager.New("lordarel.inscryption.Shatteredscryption.gooeyability",
+            AbilityInfo info = AbilityManager.New("lordarel.inscryption.Shatteredscryption.gooeyability",
                 "Goo-ey",
                 "[creature] will only ever take 1 Damage.",
                 typeof(GooeyAbility), "ability_gooey.png").SetDefaultPart1Ability().SetPixelAbilityIcon(TextureHelper.GetImageAsTexture("pixel_gooability.png"));
-            GooeyAbility.ability = bonesplosion.ability;
-            bonesplosion.powerLevel = 4;
+            GooeyAbility.ability = info.ability;
+            info.powerLevel = 4;
         }
         private void AddNecromancer_Bond()
         {
-            AbilityInfo bonesplosion = AbilityManager.New("lordarel.inscryption.Shatteredscryption.necromancer_bondability",
+            AbilityInfo info = AbilityManager.New("lordarel.inscryption.Shatteredscryption.necromancer_bondability",
                 "Necromancers Bond",
                 "[creature] will die if there is no Necromancer on the Board.",
                 typeof(Necromancer_BondAbility), "Necromancer_Bond.png").SetDefaultPart1Ability();
-            Necromancer_BondAbility.ability = bonesplosion.ability;
-            bonesplosion.powerLevel = -4;
+            Necromancer_BondAbility.ability = info.ability;
+            info.powerLevel = -4;
         }
         private void AddShockwaveBossVer()
         {
-            AbilityInfo bonesplosion = AbilityManager.New("lordarel.inscryption.Shatteredscryption.shockwavebossverability",
+            AbilityInfo info = AbilityManager.New("lordarel.inscryption.Shatteredscryption.shockwavebossverability",
                 "Shockwave",
                 "Every other turn while on the Board, [creature] will cause a Shockwave, dealing 1 Damage to the opposing Card and any Cards adjacent to it.",
                 typeof(ShockwaveAbilityBossVer), "ability_shockwave.png").SetPixelAbilityIcon(TextureHelper.GetImageAsTexture("pixel_shockwave.png"));
-            ShockwaveAbilityBossVer.ability = bonesplosion.ability;
+            ShockwaveAbilityBossVer.ability = info.ability;
 
         }
         private void AddShockwave()
         {
-            AbilityInfo bonesplosion = AbilityManager.New("lordarel.inscryption.Shatteredscryption.shockwaveability",
+            AbilityInfo info = AbilityManager.New("lordarel.inscryption.Shatteredscryption.shockwaveability",
                 "Shockwave",
                 "Every other turn while on the Board, [creature] will cause a Shockwave, dealing 1 Damage to the opposing Card and any Cards adjacent to it.",
                 typeof(ShockwaveAbility), "ability_shockwave.png").SetDefaultPart1Ability().SetPixelAbilityIcon(TextureHelper.GetImageAsTexture("pixel_shockwave.png"));
-            ShockwaveAbility.ability = bonesplosion.ability;
-            bonesplosion.powerLevel = 3;
+            ShockwaveAbility.ability = info.ability;
+            info.powerLevel = 3;
         }
         private void AddSummonSkeleton()
         {
-            AbilityInfo bonesplosion = AbilityManager.New("lordarel.inscryption.Shatteredscryption.summonskeletonability",
+            AbilityInfo info = AbilityManager.New("lordarel.inscryption.Shatteredscryption.summonskeletonability",
                 "Necromancers Touch",
                 "[creature] will upon being played summon 1 ShackleBones in your Hand.",
                 typeof(SummonSkeletonAbility), "summon_skeleton.png").SetDefaultPart1Ability().SetPixelAbilityIcon(TextureHelper.GetImageAsTexture("pixel_evasion.png"));
-            SummonSkeletonAbility.ability = bonesplosion.ability;
-            bonesplosion.powerLevel = -1;
+            SummonSkeletonAbility.ability = info.ability;
+            info.powerLevel = -1;
         }
         private void AddSummonWraith()
         {
-            AbilityInfo bonesplosion = AbilityManager.New("lordarel.inscryption.Shatteredscryption.summonwraithability",
+            AbilityInfo info = AbilityManager.New("lordarel.inscryption.Shatteredscryption.summonwraithability",
                 "Spectral Touch",
                 "[creature] will summon a Wraith in your Hand every second turn when it is on the Board.",
                 typeof(SummonWraithAbility), "summon_wraith.png").SetDefaultPart1Ability().SetPixelAbilityIcon(TextureHelper.GetImageAsTexture("pixel_evasion.png"));
-            SummonWraithAbility.ability = bonesplosion.ability;
-            bonesplosion.powerLevel = -1;
+            SummonWraithAbility.ability = info.ability;
+            info.powerLevel = -1;
         }
         private void AddThief()
         {
-            AbilityInfo bonesplosion = AbilityManager.New("lordarel.inscryption.Shatteredscryption.thiefability",
+            AbilityInfo info = AbilityManager.New("lordarel.inscryption.Shatteredscryption.thiefability",
                 "Thief",
                 "[creature] will steal a Sigil from the opposing Card when attacking and run away after.",
                 typeof(ThiefAbility), "Thief.png").SetDefaultPart1Ability().SetPixelAbilityIcon(TextureHelper.GetImageAsTexture("thief_pixel.png"));
-            ThiefAbility.ability = bonesplosion.ability;
-            bonesplosion.powerLevel = 5;
+            ThiefAbility.ability = info.ability;
+            info.powerLevel = 5;
         }
         private void AddThief_Vicious()
         {
-            AbilityInfo bonesplosion = AbilityManager.New("lordarel.inscryption.Shatteredscryption.thiefability",
+            AbilityInfo info = AbilityManager.New("lordarel.inscryption.Shatteredscryption.thiefability",
                 "Vicious Thief",
                 "[creature] will steal a Sigil from the opposing Card when attacking and Cripple that Card",
                 typeof(ViciousThiefAbility), "Vicious_Thief.png").SetDefaultPart1Ability();
-            ViciousThiefAbility.ability = bonesplosion.ability;
-            bonesplosion.powerLevel = 5;
+            ViciousThiefAbility.ability = info.ability;
+            info.powerLevel = 5;
         }
         private void AddTrapSetter()
         {
-            AbilityInfo bonesplosion = AbilityManager.New("lordarel.inscryption.Shatteredscryption.trapsetterability",
+            AbilityInfo info = AbilityManager.New("lordarel.inscryption.Shatteredscryption.trapsetterability",
                 "Trap Setter", "[creature] will place 2 Poison Dart Traps on either side of itself upon being placed, it will also give you 1 Shocker or Smoke Bomb every turn, alternating.",
                 typeof(TrapSetterAbility), "trapersetter.png").SetDefaultPart1Ability();
-            TrapSetterAbility.ability = bonesplosion.ability;
-            bonesplosion.powerLevel = 5;
+            TrapSetterAbility.ability = info.ability;
+            info.powerLevel = 5;
         }
         private void AddVampiric()
         {
-            AbilityInfo bonesplosion = AbilityManager.New("lordarel.inscryption.Shatteredscryption.vampiricability",
+            AbilityInfo info = AbilityManager.New("lordarel.inscryption.Shatteredscryption.vampiricability",
                 "Vampiric Strike",
                 "[creature] will gain 1 Health after dealing damage to any other Card.",
                 typeof(VampiricAbility), "ability_vampiric.png").SetDefaultPart1Ability().SetPixelAbilityIcon(TextureHelper.GetImageAsTexture("pixel_evasion.png"));
-            VampiricAbility.ability = bonesplosion.ability;
-            bonesplosion.powerLevel = 3;
+            VampiricAbility.ability = info.ability;
+            info.powerLevel = 3;
         }
         private void AddSewerTribe()
         {
